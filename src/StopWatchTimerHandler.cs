@@ -1,0 +1,37 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class StopWatchTimerHandler : MonoBehaviour
+{
+    public bool stopTimer;
+    public float time=0f;
+    public string minutes, seconds, fraction;
+	// Use this for initialization
+	void Start ()
+    {
+        StartCoroutine(StartCoundownTimer() );
+	}
+	
+	/// <summary>
+	/// Each pass restarts itself. Setting stopTimer to true ends the chain, and clearing it later
+	/// does not restart it.
+	/// </summary>
+	public IEnumerator StartCoundownTimer()
+    {
+        if(stopTimer == false)
+        {
+            time = time + Time.deltaTime;
+            yield return new WaitForSeconds(0.01f);
+            // With time 75.25, the text shows "01:15:25".
+            minutes = Mathf.Floor(time / 60).ToString("00");
+            seconds = Mathf.Floor(time % 60).ToString("00");
+            fraction = Mathf.Floor(time * 100 % 100).ToString("00");
+
+            // This needs a Text component on the same object.
+            GetComponent<Text>().text = minutes + ":" + seconds + ":" + fraction;
+            StartCoroutine(StartCoundownTimer());
+        }
+    }
+}
