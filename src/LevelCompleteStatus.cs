@@ -135,6 +135,7 @@ public class LevelCompleteStatus : Photon.PunBehaviour {
 		}
 		currentTime.transform.GetChild(0).GetChild(0).GetComponent<Text> ().text = GetComponent<RaceStatusHandler> ().stopWatchTimer.minutes + ":" + GetComponent<RaceStatusHandler> ().stopWatchTimer.seconds +":"+GetComponent<RaceStatusHandler> ().stopWatchTimer.fraction;
 		bestTime.transform.GetChild(0).GetChild(0).GetComponent<Text> ().text = PlayerPrefs.GetString("bestScoreTime");
+		PlayerPrefs.SetInt ("mostWins", PlayerPrefs.GetInt ("mostWins", 0) + 1);
 		//Adding row to leaderboard
 		LeaderBoardHandler.leaderBoardHandler.addScoreToLeaderBoard ("LEADERBOARD_ID_MOST_WINS" , PlayerPrefs.GetInt ("mostWins",0));
 		LeaderBoardHandler.leaderBoardHandler.addScoreToLeaderBoard ("LEADERBOARD_ID_PERFECT_LANDINGS" , PlayerPrefs.GetInt ("perfectlandings",0));
@@ -142,11 +143,11 @@ public class LevelCompleteStatus : Photon.PunBehaviour {
 
 		//record log for FB 
 		switch (SceneManager.GetActiveScene().buildIndex) {
-		case 1:
+		case 2:
 			AdsManager.adsManager.recordFBLogs ("fb_mobile_level_achieved", "Lost Dirt Mode");
 			AdsManager.adsManager.recordUnityLogs ("Race Status","Race Won","Dirt Mode");
 			break;
-		case 2:
+		case 3:
 			AdsManager.adsManager.recordFBLogs ("fb_mobile_level_achieved", "Lost Asphalt Mode");
 			AdsManager.adsManager.recordUnityLogs ("Race Status","Race Won","Asphalt Mode");
 			break;

@@ -151,12 +151,12 @@ public class LevelFailStatus : Photon.PunBehaviour {
 		LeaderBoardHandler.leaderBoardHandler.addScoreToLeaderBoard ("LEADERBOARD_ID_PERFECT_LANDINGS" , PlayerPrefs.GetInt ("perfectlandings",0));
 
 		switch (SceneManager.GetActiveScene().buildIndex) {
-		case 1:
+		case 2:
 			
 			AdsManager.adsManager.recordFBLogs ("fb_mobile_level_achieved", "Lost Dirt Mode");
 			AdsManager.adsManager.recordUnityLogs ("Race Status","Race Lost","Dirt Mode");
 			break;
-		case 2:
+		case 3:
 			AdsManager.adsManager.recordFBLogs ("fb_mobile_level_achieved", "Lost Asphalt Mode");
 			AdsManager.adsManager.recordUnityLogs ("Race Status","Race Lost","Asphalt Mode");
 			break;

@@ -232,6 +232,9 @@ public class MainMenuScriptHandler : MonoBehaviour {
 
 	void initLevelSelection() {
 	
+		Levels = new GameObject[levelsParent.transform.childCount];
+		for (int i = 0; i < Levels.Length; i++)
+			Levels [i] = levelsParent.transform.GetChild (i).gameObject;
 	}
 
 	public void selectLevelDirt(int temp) {

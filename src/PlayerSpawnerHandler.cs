@@ -40,7 +40,7 @@ public class PlayerSpawnerHandler : MonoBehaviour
 			sPh = this;
 		}
 		// Index into players; it must be below players.Length or the prefab lookup throws.
-		selectedCar = PlayerPrefs.GetInt("currentSelectedPlayer", 4);
+		selectedCar = PlayerPrefs.GetInt("currentSelectedPlayer", 0);
 
 		// Networked trucks are not removed automatically when their owner leaves the room.
 		PhotonNetwork.autoCleanUpPlayerObjects = false;

@@ -8,21 +8,19 @@ public class StopWatchTimerHandler : MonoBehaviour
     public bool stopTimer;
     public float time=0f;
     public string minutes, seconds, fraction;
-	// Use this for initialization
-	void Start ()
-    {
-        StartCoroutine(StartCoundownTimer() );
-	}
+    float startTime = -1f;
 	
 	/// <summary>
 	/// Each pass restarts itself. Setting stopTimer to true ends the chain, and clearing it later
-	/// does not restart it.
+	/// does not restart it. time is the game time since the first pass, however many chains run.
 	/// </summary>
 	public IEnumerator StartCoundownTimer()
     {
         if(stopTimer == false)
         {
-            time = time + Time.deltaTime;
+            if (startTime < 0)
+                startTime = Time.time;
+            time = Time.time - startTime;
             yield return new WaitForSeconds(0.01f);
             // With time 75.25, the text shows "01:15:25".
             minutes = Mathf.Floor(time / 60).ToString("00");

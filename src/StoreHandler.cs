@@ -1646,6 +1646,7 @@ public class StoreHandler : MonoBehaviour
             {//reset first//
                 for (int j = 0; j <= 3; j++)
                 {
+                    truck3TireVariations[i].GetComponent<OnEnableAssignRef>().fLRims[j].SetActive(false);
                     truck3TireVariations[i].GetComponent<OnEnableAssignRef>().frRims[j].SetActive(false);
                     truck3TireVariations[i].GetComponent<OnEnableAssignRef>().rLRims[j].SetActive(false);
                     truck3TireVariations[i].GetComponent<OnEnableAssignRef>().rRRims[j].SetActive(false);

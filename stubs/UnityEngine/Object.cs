@@ -139,6 +139,10 @@ namespace UnityEngine
 		public Component AddComponent(Type type)
 		{
 			Component c = (Component)Activator.CreateInstance(type, true);
+			// The serializer never leaves an event field null.
+			foreach (System.Reflection.FieldInfo f in type.GetFields())
+				if (typeof(Events.UnityEventBase).IsAssignableFrom(f.FieldType) && f.GetValue(c) == null)
+					f.SetValue(c, Activator.CreateInstance(f.FieldType));
 			Attach(c);
 			Engine.Added(c);
 			return c;
@@ -150,6 +154,11 @@ namespace UnityEngine
 				if (c is T)
 					return (T)(object)c;
 			return default(T);
+		}
+
+		public T[] GetComponents<T>()
+		{
+			return components.OfType<T>().ToArray();
 		}
 
 		public Component GetComponent(Type type)
