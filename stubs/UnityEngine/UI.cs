@@ -34,7 +34,14 @@ namespace UnityEngine.Events
 				if (c.target != null)
 				{
 					System.Reflection.MethodInfo m = Engine.Method(c.target.GetType(), c.method, c.args.Length);
-					m.Invoke(c.target, c.args);
+					try
+					{
+						m.Invoke(c.target, c.args);
+					}
+					catch (System.Reflection.TargetInvocationException e)
+					{
+						Debug.LogException(e.InnerException);
+					}
 				}
 			foreach (UnityAction a in listeners.ToArray())
 				a();
