@@ -20,6 +20,7 @@ public static class Host
 			Console.WriteLine("> " + line);
 			Execute(line);
 		}
+		PlayerPrefs.Save();
 	}
 
 	static string Option(string[] args, string name)

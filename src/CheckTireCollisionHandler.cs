@@ -12,9 +12,6 @@ public class CheckTireCollisionHandler : MonoBehaviour {
 
 	void Update () {
 		RCC_CarControllerV3 car = GetComponent<RCC_CarControllerV3> ();
-		if (car == null || car.FrontLeftWheelCollider == null || car.FrontRightWheelCollider == null ||
-			car.RearLeftWheelCollider == null || car.RearRightWheelCollider == null)
-			return;
 
 		int grounded = 0;
 		if (onGround (car.FrontLeftWheelCollider)) grounded++;
@@ -36,6 +33,6 @@ public class CheckTireCollisionHandler : MonoBehaviour {
 	}
 
 	bool onGround (RCC_WheelCollider wheel) {
-		return wheel.wheelCollider != null && wheel.wheelCollider.isGrounded;
+		return wheel.wheelCollider.isGrounded;
 	}
 }

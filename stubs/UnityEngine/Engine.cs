@@ -68,7 +68,6 @@ namespace UnityEngine
 		/// <summary>Holds the key down for the next frame and runs it.</summary>
 		public static void Press(KeyCode key)
 		{
-			Step();
 			keysDown.Add(key);
 			Step();
 		}
@@ -138,7 +137,7 @@ namespace UnityEngine
 				if (c is Behaviour)
 					UpdateState((Behaviour)c, active);
 			if (!active)
-				coroutines.RemoveAll(c => c.owner.gameObject == g);
+				StopCoroutines(c => c.owner.gameObject == g);
 			foreach (Transform child in g.transform.children.ToArray())
 				Refresh(child.gameObject);
 		}
@@ -205,6 +204,13 @@ namespace UnityEngine
 			coroutines.Add(c);
 			Resume(c);
 			return c;
+		}
+
+		static void StopCoroutines(Predicate<Coroutine> which)
+		{
+			foreach (Coroutine c in coroutines.FindAll(which))
+				c.done = true;
+			coroutines.RemoveAll(which);
 		}
 
 		static bool Ready(Coroutine c)
@@ -304,7 +310,7 @@ namespace UnityEngine
 			c.destroyed = true;
 			if (c is Behaviour)
 				behaviours.Remove((Behaviour)c);
-			coroutines.RemoveAll(x => x.owner == c);
+			StopCoroutines(x => x.owner == c);
 		}
 
 		internal static void LoadScene(int index)

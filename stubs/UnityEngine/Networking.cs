@@ -58,12 +58,7 @@ namespace UnityEngine.Networking
 
 		public NetworkReader(byte[] buffer) { this.buffer = buffer; }
 
-		byte ReadByte()
-		{
-			if (position >= buffer.Length)
-				throw new System.IO.EndOfStreamException("NetworkReader: read past the end of the buffer");
-			return buffer[position++];
-		}
+		byte ReadByte() { return buffer[position++]; }
 
 		uint ReadBytes(int count)
 		{
@@ -83,14 +78,15 @@ namespace UnityEngine.Networking
 		public uint ReadPackedUInt32()
 		{
 			uint value = 0;
-			for (int shift = 0; shift < 35; shift += 7)
+			byte b;
+			int shift = 0;
+			do
 			{
-				byte b = ReadByte();
+				b = ReadByte();
 				value |= (uint)(b & 0x7F) << shift;
-				if ((b & 0x80) == 0)
-					return value;
-			}
-			throw new System.IO.InvalidDataException("NetworkReader: packed uint longer than 5 bytes");
+				shift += 7;
+			} while ((b & 0x80) != 0);
+			return value;
 		}
 	}
 
