@@ -13,7 +13,7 @@ public class PunRPC : Attribute
 
 public enum PhotonTargets
 {
-	All, Others, MasterClient, AllBuffered, OthersBuffered, AllViaServer, AllBufferedViaServer
+	All, AllBuffered
 }
 
 public enum LobbyType : byte
@@ -35,8 +35,6 @@ public class RoomOptions
 
 public class PhotonPlayer
 {
-	public int ID;
-	public bool isMasterClient;
 }
 
 public static class PhotonNetwork
@@ -45,7 +43,7 @@ public static class PhotonNetwork
 	public static bool autoCleanUpPlayerObjects = true;
 	public static ConnectionState connectionState = ConnectionState.Disconnected;
 
-	static PhotonPlayer player = new PhotonPlayer { ID = 1, isMasterClient = true };
+	static PhotonPlayer player = new PhotonPlayer();
 	static string room;
 	static int lastViewId = 1000;
 	static List<KeyValuePair<int, Action>> pending = new List<KeyValuePair<int, Action>>();

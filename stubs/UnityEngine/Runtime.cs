@@ -20,7 +20,7 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None, Escape, Space, Return, Backspace, Tab
+		None, Escape
 	}
 
 	public static class Input
@@ -124,7 +124,7 @@ namespace UnityEngine
 			return prefabs.TryGetValue(path, out prefab) ? prefab : null;
 		}
 
-		/// <summary>Every object, inactive ones and prefabs included, oldest first.</summary>
+		/// <summary>Every object of the loaded scenes, inactive ones included, oldest first.</summary>
 		public static T[] FindObjectsOfTypeAll<T>() where T : Object
 		{
 			List<T> found = new List<T>();
