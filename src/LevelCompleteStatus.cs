@@ -144,11 +144,11 @@ public class LevelCompleteStatus : Photon.PunBehaviour {
 		//record log for FB 
 		switch (SceneManager.GetActiveScene().buildIndex) {
 		case 2:
-			AdsManager.adsManager.recordFBLogs ("fb_mobile_level_achieved", "Lost Dirt Mode");
+			AdsManager.adsManager.recordFBLogs ("fb_mobile_level_achieved", "Won Dirt Mode");
 			AdsManager.adsManager.recordUnityLogs ("Race Status","Race Won","Dirt Mode");
 			break;
 		case 3:
-			AdsManager.adsManager.recordFBLogs ("fb_mobile_level_achieved", "Lost Asphalt Mode");
+			AdsManager.adsManager.recordFBLogs ("fb_mobile_level_achieved", "Won Asphalt Mode");
 			AdsManager.adsManager.recordUnityLogs ("Race Status","Race Won","Asphalt Mode");
 			break;
 		}

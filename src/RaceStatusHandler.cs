@@ -83,17 +83,17 @@ public class RaceStatusHandler : Photon.PunBehaviour
 
         if (Application.internetReachability != NetworkReachability.NotReachable)
         {
-            // FindObjectsOfType does not promise an order. The index-based split assumes the two
-            // cars come back in a fixed order.
+            // FindObjectsOfType does not promise an order, so myCar is this car and otherCar the
+            // one of the two that is not.
             if (GetComponent<RCC_PhotonNetwork>() && !GetComponent<RCC_PhotonNetwork>().isMine)
             {
-                myCar = allCars[0].gameObject;
-                otherCar = allCars[1].gameObject;
+                myCar = gameObject;
+                otherCar = allCars[allCars[0].gameObject == gameObject ? 1 : 0].gameObject;
             }
             else if (GetComponent<RCC_PhotonNetwork>())
             {
-                myCar = allCars[1].gameObject;
-                otherCar = allCars[0].gameObject;
+                myCar = gameObject;
+                otherCar = allCars[allCars[0].gameObject == gameObject ? 1 : 0].gameObject;
             }
         }
 
@@ -143,17 +143,17 @@ public class RaceStatusHandler : Photon.PunBehaviour
             // Waits 8 s for a second human before falling back to a bot.
             yield return new WaitForSeconds(8f);
 
-            // yield return null only waits one frame; it does not end the coroutine.
+            // A second human has joined in the meantime: no bot, and nothing more to do here.
             if (GameObject.Find("Spawn Players").GetComponent<PlayerSpawnerHandler>().allPlayerSpawned)
             {
-                yield return null;
+                yield break;
             }
 
             spawnBots = true;
 
             if (GameObject.Find("Spawn Players").GetComponent<PlayerSpawnerHandler>().allPlayerSpawned)
             {
-                yield return null;
+                yield break;
             }
             else
             {

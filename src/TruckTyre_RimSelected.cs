@@ -56,10 +56,10 @@ public class TruckTyre_RimSelected : MonoBehaviour {
 
 				tires [i].SetActive (false);
 
-				// This loop runs to tires.Length, so each of the four rim arrays on
-				// OnEnableAssignRef must hold at least that many entries. Every tyre also needs
-				// that component.
-				for (int j = 0; j < tires.Length; j++) {
+				// This loop runs over the tyre's front-left rims, so the other three rim arrays on
+				// OnEnableAssignRef must hold as many entries. Every tyre also needs that
+				// component.
+				for (int j = 0; j < tires [i].GetComponent<OnEnableAssignRef> ().fLRims.Length; j++) {
 
 					tires [i].GetComponent<OnEnableAssignRef> ().fLRims [j].SetActive (false);
 					tires [i].GetComponent<OnEnableAssignRef> ().frRims [j].SetActive (false);
@@ -85,7 +85,7 @@ public class TruckTyre_RimSelected : MonoBehaviour {
 
 				tires [i].SetActive (false);
 
-				for (int j = 0; j < tires.Length; j++) {
+				for (int j = 0; j < tires [i].GetComponent<OnEnableAssignRef> ().fLRims.Length; j++) {
 
 					tires [i].GetComponent<OnEnableAssignRef> ().fLRims [j].SetActive (false);
 					tires [i].GetComponent<OnEnableAssignRef> ().frRims [j].SetActive (false);
@@ -107,7 +107,7 @@ public class TruckTyre_RimSelected : MonoBehaviour {
 
 				tires [i].SetActive (false);
 
-				for (int j = 0; j < tires.Length; j++) {
+				for (int j = 0; j < tires [i].GetComponent<OnEnableAssignRef> ().fLRims.Length; j++) {
 
 					tires [i].GetComponent<OnEnableAssignRef> ().fLRims [j].SetActive (false);
 					tires [i].GetComponent<OnEnableAssignRef> ().frRims [j].SetActive (false);
@@ -129,7 +129,7 @@ public class TruckTyre_RimSelected : MonoBehaviour {
 
 				tires [i].SetActive (false);
 
-				for (int j = 0; j < tires.Length; j++) {
+				for (int j = 0; j < tires [i].GetComponent<OnEnableAssignRef> ().fLRims.Length; j++) {
 
 					tires [i].GetComponent<OnEnableAssignRef> ().fLRims [j].SetActive (false);
 					tires [i].GetComponent<OnEnableAssignRef> ().frRims [j].SetActive (false);
@@ -151,7 +151,7 @@ public class TruckTyre_RimSelected : MonoBehaviour {
 
 				tires [i].SetActive (false);
 
-				for (int j = 0; j < tires.Length; j++) {
+				for (int j = 0; j < tires [i].GetComponent<OnEnableAssignRef> ().fLRims.Length; j++) {
 
 					tires [i].GetComponent<OnEnableAssignRef> ().fLRims [j].SetActive (false);
 					tires [i].GetComponent<OnEnableAssignRef> ().frRims [j].SetActive (false);

@@ -145,6 +145,7 @@ public class RaceTests
 			Assert.Equal(1, LeaderBoardHandler.leaderBoardHandler.bestScores["LEADERBOARD_ID_PERFECT_LANDINGS"]);
 			string printed = game.Printed();
 			Assert.Contains("AdsManager: recordUnityLogs Race Status, Race Won, Dirt Mode", printed);
+			Assert.Contains("AdsManager: recordFBLogs fb_mobile_level_achieved, Won Dirt Mode", printed);
 			Assert.Contains("AdsManager: showAd", printed);
 			Assert.True(Game.Active("callHome"));
 			Assert.True(Game.Active("callRetry"));

@@ -185,7 +185,19 @@ namespace UnityEngine
 		public AudioClip clip;
 		public float volume = 1;
 
-		public void Play() { Debug.Log("Sound: " + (clip ? clip.name : name) + " plays at volume " + volume); }
+		public void Play()
+		{
+			if (!enabled || !gameObject.activeInHierarchy)
+				Debug.Log("Sound: cannot play a disabled audio source");
+			else
+				PlayClipAtPoint(clip, transform.position, volume);
+		}
+
+		/// <summary>Plays from a new object of its own, as Unity does, so it needs no active source.</summary>
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume)
+		{
+			Debug.Log("Sound: " + (clip ? clip.name : "nothing") + " plays at volume " + volume);
+		}
 
 		public void PlayOneShot(AudioClip sound) { Debug.Log("Sound: " + (sound ? sound.name : "nothing") + " plays once at volume " + volume); }
 	}
