@@ -185,14 +185,6 @@ namespace UnityEngine
 		public AudioClip clip;
 		public float volume = 1;
 
-		public void Play()
-		{
-			if (!enabled || !gameObject.activeInHierarchy)
-				Debug.Log("Sound: cannot play a disabled audio source");
-			else
-				PlayClipAtPoint(clip, transform.position, volume);
-		}
-
 		/// <summary>Plays from a new object of its own, as Unity does, so it needs no active source.</summary>
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume)
 		{
