@@ -98,7 +98,7 @@ public class LevelCompleteStatus : Photon.PunBehaviour {
 		
 		// Counts up in steps of 25 every 0.01 s. The last value shown is the largest multiple of
 		// 25 not above the reward, so 110 shows 100. A reward of 0 shows "0" once.
-		for (int i = 0; i <= totalCoins; i+=(int)25F) {
+		for (int i = 0; i <= totalCoins; i+=25) {
 			yield return new WaitForSeconds (0.01f);
 			totalCoinsEarned.text = i.ToString ();
 		}

@@ -112,7 +112,7 @@ public class LevelFailStatus : Photon.PunBehaviour {
 	IEnumerator delayedTotalCoinAdder() {
 
 		// Steps of 25 every 0.01 s. A reward of 60 ends showing 50.
-		for (int i = 0; i <= totalCoins; i+=(int)25F) {
+		for (int i = 0; i <= totalCoins; i+=25) {
 			yield return new WaitForSeconds (0.01f);
 			totalCoinsEarned.text = i.ToString ();
 		}
