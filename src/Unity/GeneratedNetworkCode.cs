@@ -6,16 +6,15 @@ namespace Unity
   /// Read and write pairs for UNet. A reader takes fields in exactly the order its writer sends
   /// them, because the stream carries no field names or tags.
   /// </summary>
-  [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
   public class GeneratedNetworkCode
   {
     public static void _ReadStructSyncListVehicleTransform_RCC_UNetNetwork(NetworkReader reader, RCC_UNetNetwork.SyncListVehicleTransform instance)
     {
       // A sync list goes over the wire as a ushort count followed by each item. Clearing first
       // makes the list match the sender's instead of growing on top of old items.
-      ushort num = reader.ReadUInt16();
+      ushort count = reader.ReadUInt16();
       instance.Clear();
-      for (ushort index = (ushort) 0; (int) index < (int) num; ++index)
+      for (ushort index = 0; index < count; ++index)
         instance.AddInternal(instance.DeserializeItem(reader));
     }
 
@@ -25,15 +24,15 @@ namespace Unity
       // agree. For example, 65537 items send a count of 1 and only the first item.
       ushort count = (ushort) value.Count;
       writer.Write(count);
-      for (ushort index = (ushort) 0; (int) index < (int) count; ++index)
-        value.SerializeItem(writer, value.GetItem((int) index));
+      for (ushort index = 0; index < count; ++index)
+        value.SerializeItem(writer, value.GetItem(index));
     }
 
     public static void _ReadStructSyncListVehicleInput_RCC_UNetNetwork(NetworkReader reader, RCC_UNetNetwork.SyncListVehicleInput instance)
     {
-      ushort num = reader.ReadUInt16();
+      ushort count = reader.ReadUInt16();
       instance.Clear();
-      for (ushort index = (ushort) 0; (int) index < (int) num; ++index)
+      for (ushort index = 0; index < count; ++index)
         instance.AddInternal(instance.DeserializeItem(reader));
     }
 
@@ -41,8 +40,8 @@ namespace Unity
     {
       ushort count = (ushort) value.Count;
       writer.Write(count);
-      for (ushort index = (ushort) 0; (int) index < (int) count; ++index)
-        value.SerializeItem(writer, value.GetItem((int) index));
+      for (ushort index = 0; index < count; ++index)
+        value.SerializeItem(writer, value.GetItem(index));
     }
 
     public static void _WriteArraySingle_None(NetworkWriter writer, float[] value)
@@ -55,33 +54,30 @@ namespace Unity
       }
       else
       {
-        ushort num = (ushort) value.Length;
-        writer.Write(num);
-        for (ushort index = (ushort) 0; (int) index < value.Length; ++index)
-          writer.Write(value[(int) index]);
+        ushort count = (ushort) value.Length;
+        writer.Write(count);
+        for (ushort index = 0; index < value.Length; ++index)
+          writer.Write(value[index]);
       }
     }
 
     public static float[] _ReadArraySingle_None(NetworkReader reader)
     {
       // Each element that follows is a 4-byte float. A zero count returns an empty array.
-      int length = (int) reader.ReadUInt16();
+      int length = reader.ReadUInt16();
       if (length == 0)
         return new float[0];
-      float[] flArray = new float[length];
+      float[] array = new float[length];
       for (int index = 0; index < length; ++index)
-      {
-        ref float local = ref flArray[index];
-        local = reader.ReadSingle();
-      }
-      return flArray;
+        array[index] = reader.ReadSingle();
+      return array;
     }
 
     public static void _ReadStructSyncListVehicleConfigurations_RCC_UNetNetwork(NetworkReader reader, RCC_UNetNetwork.SyncListVehicleConfigurations instance)
     {
-      ushort num = reader.ReadUInt16();
+      ushort count = reader.ReadUInt16();
       instance.Clear();
-      for (ushort index = (ushort) 0; (int) index < (int) num; ++index)
+      for (ushort index = 0; index < count; ++index)
         instance.AddInternal(instance.DeserializeItem(reader));
     }
 
@@ -89,15 +85,15 @@ namespace Unity
     {
       ushort count = (ushort) value.Count;
       writer.Write(count);
-      for (ushort index = (ushort) 0; (int) index < (int) count; ++index)
-        value.SerializeItem(writer, value.GetItem((int) index));
+      for (ushort index = 0; index < count; ++index)
+        value.SerializeItem(writer, value.GetItem(index));
     }
 
     public static void _ReadStructSyncListVehicleLights_RCC_UNetNetwork(NetworkReader reader, RCC_UNetNetwork.SyncListVehicleLights instance)
     {
-      ushort num = reader.ReadUInt16();
+      ushort count = reader.ReadUInt16();
       instance.Clear();
-      for (ushort index = (ushort) 0; (int) index < (int) num; ++index)
+      for (ushort index = 0; index < count; ++index)
         instance.AddInternal(instance.DeserializeItem(reader));
     }
 
@@ -105,8 +101,8 @@ namespace Unity
     {
       ushort count = (ushort) value.Count;
       writer.Write(count);
-      for (ushort index = (ushort) 0; (int) index < (int) count; ++index)
-        value.SerializeItem(writer, value.GetItem((int) index));
+      for (ushort index = 0; index < count; ++index)
+        value.SerializeItem(writer, value.GetItem(index));
     }
 
     /// <summary>
@@ -259,10 +255,10 @@ namespace Unity
       }
       else
       {
-        ushort num = (ushort) value.Length;
-        writer.Write(num);
-        for (ushort index = (ushort) 0; (int) index < value.Length; ++index)
-          writer.Write(value[(int) index]);
+        ushort count = (ushort) value.Length;
+        writer.Write(count);
+        for (ushort index = 0; index < value.Length; ++index)
+          writer.Write(value[index]);
       }
     }
 
